@@ -1,0 +1,3 @@
+namespace Zaltavan.School.Localization;
+
+public class SchoolResource;

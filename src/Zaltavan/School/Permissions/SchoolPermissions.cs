@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Permissions;
+
+public static class SchoolPermissions
+{
+    public const string GroupName = "School";
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.EntityFrameworkCore;
+using Volo.Abp.Application.Dtos;
+using Zaltavan.School.FiscalYears;
+using Zaltavan.School.Shared;
+
+namespace Zaltavan.School.Staffs;
+
+public class StaffAnnualCostsAppService(IServiceProvider services)
+    : SchoolAppService<StaffAnnualCost, StaffAnnualCostDto, StaffAnnualCostWithNavigationPropertiesDto, GetStaffAnnualCostsInput, StaffAnnualCostCreateDto, StaffAnnualCostUpdateDto>(services), IStaffAnnualCostsAppService
+{
+    public Task<PagedResultDto<LookupDto<Guid>>> GetStaffLookupAsync(LookupRequestDto input) => LookupAsync<Staff, Guid>(input);
+
+    public Task<PagedResultDto<LookupDto<Guid>>> GetFiscalYearLookupAsync(LookupRequestDto input) => LookupAsync<FiscalYear, Guid>(input);
+
+    public async Task<StaffAnnualCostSummaryDto> GetSummaryAsync(GetStaffAnnualCostsInput input)
+    {
+        return new StaffAnnualCostSummaryDto { TotalAmount = (await CreateFilteredQuery(input).Select(c => c.Amount).ToListAsync()).Sum() };
+    }
+
+    /// <summary>Sets the cost to the staff's salaries in the fiscal year's Year.</summary>
+    public async Task<SyncCostResultDto> SyncCostAsync(Guid id)
+    {
+        var cost = await FindAsync<StaffAnnualCost>(id);
+        var salaries = await Db.Salaries.Where(s => s.StaffId == cost.StaffId && s.Year == cost.FiscalYear.Year).Select(s => s.Amount).ToListAsync();
+        cost.Amount = salaries.Sum();
+        await Db.SaveChangesAsync();
+        return new SyncCostResultDto { Amount = cost.Amount };
+    }
+}
