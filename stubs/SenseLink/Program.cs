@@ -31,4 +31,4 @@ app.MapPost("/move-in-black", (MoveInBlackRequest request) =>
 
 app.Run();
 
-record MoveInBlackRequest(List<long> UserIds);
+public record MoveInBlackRequest(List<long> UserIds);
