@@ -1,9 +1,9 @@
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
 using MiniExcelLibs;
-using System.IO;
 using Xunit;
 using Zaltavan.School.Users;
 

@@ -49,7 +49,7 @@ public abstract class SchoolAppService(IServiceProvider services) : ITransientDe
     /// </summary>
     protected static IQueryable<T> Filter<T>(IQueryable<T> query, object input)
     {
-        foreach (var filter in input.GetType().GetProperties().Where(p => p.DeclaringType!.Assembly == typeof(SchoolAppService).Assembly))
+        foreach (var filter in input.GetType().GetProperties().Where(p => p.DeclaringType.Assembly == typeof(SchoolAppService).Assembly))
         {
             var value = filter.GetValue(input);
             var target = typeof(T).GetProperty(filter.Name);
@@ -70,7 +70,7 @@ public abstract class SchoolAppService(IServiceProvider services) : ITransientDe
     protected async Task<PagedResultDto<LookupDto<TKey>>> LookupAsync<T, TKey>(LookupRequestDto input) where T : class
     {
         var display = typeof(T).GetProperties().First(p => p.PropertyType == typeof(string));
-        var id = typeof(T).GetProperty("Id")!;
+        var id = typeof(T).GetProperty("Id");
         var query = Db.Set<T>().IgnoreAutoIncludes().Where(Matches<T>([display], input.Filter));
         var items = await query.PageBy(input.SkipCount, input.MaxResultCount).ToListAsync();
         return new PagedResultDto<LookupDto<TKey>>
@@ -110,7 +110,7 @@ public abstract class SchoolAppService(IServiceProvider services) : ITransientDe
         Expression body = Expression.Constant(string.IsNullOrWhiteSpace(text));
         if (!string.IsNullOrWhiteSpace(text))
         {
-            var contains = typeof(string).GetMethod(nameof(string.Contains), [typeof(string)])!;
+            var contains = typeof(string).GetMethod(nameof(string.Contains), [typeof(string)]);
             body = properties.Aggregate(body, (current, p) =>
                 Expression.OrElse(current, Expression.Call(Expression.Property(entity, p), contains, Parameter(text, typeof(string)))));
         }

@@ -6,6 +6,7 @@ using Microsoft.EntityFrameworkCore;
 using Volo.Abp;
 using Volo.Abp.Application.Dtos;
 using Zaltavan.School.Shared;
+using Zaltavan.School.Students;
 using Zaltavan.School.Users;
 
 namespace Zaltavan.School.Approvals;
@@ -18,7 +19,7 @@ public class LeavesAppService(IServiceProvider services)
     /// <summary>The latest leave of the student's user that has started and is not reported back.</summary>
     public async Task<LeaveDto> GetStudentActiveLeaveAsync(Guid studentId)
     {
-        var student = await FindAsync<Students.Student>(studentId);
+        var student = await FindAsync<Student>(studentId);
         var now = DateTime.Now;
         var leave = await Db.Leaves.Where(l => l.AppUserId == student.AppUserId && l.StartTime <= now && l.ReportBackTime == null)
             .OrderByDescending(l => l.StartTime).FirstOrDefaultAsync();

@@ -33,6 +33,4 @@ public class AttachmentsAppService(IServiceProvider services)
             new DistributedCacheEntryOptions { AbsoluteExpirationRelativeToNow = TimeSpan.FromMinutes(1) });
         return new DownloadTokenResultDto { Token = token };
     }
-
-
 }

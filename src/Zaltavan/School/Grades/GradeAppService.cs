@@ -15,6 +15,4 @@ public class GradeAppService(IServiceProvider services)
         var grade = await Db.Grades.FirstOrDefaultAsync(g => g.TenantId == tenantId && g.StartDate <= now && g.EndDate >= now);
         return grade?.Adapt<GradeDto>();
     }
-
-
 }

@@ -23,7 +23,7 @@ public class SenseLinkAppService(IServiceProvider services) : SchoolAppService(s
     private async Task<JsonDocument> SendAsync(HttpRequestMessage request)
     {
         var client = ServiceProvider.GetRequiredService<IHttpClientFactory>().CreateClient();
-        client.BaseAddress = new Uri(ServiceProvider.GetRequiredService<IConfiguration>()["SenseLink:BaseUrl"]!);
+        client.BaseAddress = new Uri(ServiceProvider.GetRequiredService<IConfiguration>()["SenseLink:BaseUrl"]);
         using var response = await client.SendAsync(request);
         response.EnsureSuccessStatusCode();
         return await JsonDocument.ParseAsync(await response.Content.ReadAsStreamAsync());

@@ -1,6 +1,6 @@
+using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using System;
 using Volo.Abp.Application.Dtos;
 using Zaltavan.School.Attachments;
 using Zaltavan.School.Shared;

@@ -1,10 +1,11 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using System;
 using Mapster;
 using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
+using Volo.Abp.Domain.Entities;
 using Zaltavan.School.Attachments;
 using Zaltavan.School.Classes;
 using Zaltavan.School.Contacts;
@@ -60,7 +61,7 @@ public class StudentAppService(IServiceProvider services)
     public async Task<StudentClassDto> GetStudentClassAsync(Guid studentId, Guid classId)
     {
         var placement = await Db.StudentClasses.FirstOrDefaultAsync(c => c.StudentId == studentId && c.ClassId == classId)
-                        ?? throw new Volo.Abp.Domain.Entities.EntityNotFoundException(typeof(StudentClass), $"{studentId}/{classId}");
+                        ?? throw new EntityNotFoundException(typeof(StudentClass), $"{studentId}/{classId}");
         return placement.Adapt<StudentClassDto>();
     }
 
