@@ -103,8 +103,8 @@ public class StudentTests
         using var api = new SchoolApi();
         var student = await api.Create("students", new { name = "Eve" });
         var created = await api.Post("students/create-attachments", new { entityId = student, attachments = new[] { new { fileName = "photo.png", url = "/files/1" }, new { fileName = "report.pdf", url = "/files/2" } } });
-        Assert.All(created.EnumerateArray(), a => Assert.Equal("Student", a.GetProperty("entityType").GetString()));
-        Assert.Equal(2, (await api.Get($"attachments?EntityId={student}")).GetProperty("totalCount").GetInt32());
+        Assert.All(created.EnumerateArray(), a => Assert.Equal(("Student", student), (a.GetProperty("entityType").GetString(), a.GetProperty("entityId").GetString())));
+        Assert.Equal(2, (await api.Get("attachments?FilterText=Student")).GetProperty("totalCount").GetInt32());
 
         var token = (await api.Get("attachments/download-token")).GetProperty("token").GetString();
         var response = await api.Client.GetAsync($"api/school/attachments/as-excel-file?DownloadToken={token}&FilterText=report");
