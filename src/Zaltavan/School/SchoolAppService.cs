@@ -80,6 +80,9 @@ public abstract class SchoolAppService(IServiceProvider services) : ITransientDe
         };
     }
 
+    /// <summary>SQLite cannot sum decimals, so the amounts are summed once loaded.</summary>
+    protected static async Task<decimal> SumAsync(IQueryable<decimal> amounts) => (await amounts.ToListAsync()).Sum();
+
     protected async Task<FileDto> SaveTempFileAsync(byte[] bytes, string fileName, string fileType)
     {
         var token = Guid.NewGuid().ToString("N");

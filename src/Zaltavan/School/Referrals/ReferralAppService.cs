@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
 using Zaltavan.School.Shared;
 using Zaltavan.School.Students;
@@ -21,9 +20,9 @@ public class ReferralAppService(IServiceProvider services)
     public async Task<ReferralSettlementSummaryDto> GetSettlementSummaryAsync(GetReferralsInput input)
     {
         var referrals = CreateFilteredQuery(input);
-        var total = (await referrals.Select(r => r.Amount).ToListAsync()).Sum();
+        var total = await SumAsync(referrals.Select(r => r.Amount));
         var ids = referrals.Select(r => (Guid?)r.Id);
-        var settled = (await Db.ReferralSettlements.Where(s => ids.Contains(s.ReferralId)).Select(s => s.Amount).ToListAsync()).Sum();
+        var settled = await SumAsync(Db.ReferralSettlements.Where(s => ids.Contains(s.ReferralId)).Select(s => s.Amount));
         return new ReferralSettlementSummaryDto { TotalAmount = total, SettledAmount = settled, UnsettledAmount = total - settled };
     }
 }

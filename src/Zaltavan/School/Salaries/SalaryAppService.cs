@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
 using Zaltavan.School.Shared;
 using Zaltavan.School.Staffs;
@@ -17,6 +16,6 @@ public class SalaryAppService(IServiceProvider services)
 
     public async Task<SalarySummaryDto> GetSummaryAsync(GetSalariesInput input)
     {
-        return new SalarySummaryDto { TotalAmount = (await CreateFilteredQuery(input).Select(s => s.Amount).ToListAsync()).Sum() };
+        return new SalarySummaryDto { TotalAmount = await SumAsync(CreateFilteredQuery(input).Select(s => s.Amount)) };
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
 using Zaltavan.School.FiscalYears;
 using Zaltavan.School.Shared;
@@ -17,15 +16,14 @@ public class StaffAnnualCostsAppService(IServiceProvider services)
 
     public async Task<StaffAnnualCostSummaryDto> GetSummaryAsync(GetStaffAnnualCostsInput input)
     {
-        return new StaffAnnualCostSummaryDto { TotalAmount = (await CreateFilteredQuery(input).Select(c => c.Amount).ToListAsync()).Sum() };
+        return new StaffAnnualCostSummaryDto { TotalAmount = await SumAsync(CreateFilteredQuery(input).Select(c => c.Amount)) };
     }
 
     /// <summary>Sets the cost to the staff's salaries in the fiscal year's Year.</summary>
     public async Task<SyncCostResultDto> SyncCostAsync(Guid id)
     {
         var cost = await FindAsync<StaffAnnualCost>(id);
-        var salaries = await Db.Salaries.Where(s => s.StaffId == cost.StaffId && s.Year == cost.FiscalYear.Year).Select(s => s.Amount).ToListAsync();
-        cost.Amount = salaries.Sum();
+        cost.Amount = await SumAsync(Db.Salaries.Where(s => s.StaffId == cost.StaffId && s.Year == cost.FiscalYear.Year).Select(s => s.Amount));
         await Db.SaveChangesAsync();
         return new SyncCostResultDto { Amount = cost.Amount };
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
 using Zaltavan.School.Salaries;
 using Zaltavan.School.Shared;
@@ -17,7 +16,7 @@ public class StaffPayStructuresAppService(IServiceProvider services)
 
     public async Task<StaffPayStructureSummaryDto> GetSummaryAsync(GetStaffPayStructuresInput input)
     {
-        return new StaffPayStructureSummaryDto { TotalAmount = (await CreateFilteredQuery(input).Select(s => s.AnnualAmount).ToListAsync()).Sum() };
+        return new StaffPayStructureSummaryDto { TotalAmount = await SumAsync(CreateFilteredQuery(input).Select(s => s.AnnualAmount)) };
     }
 
     public async Task<string> CreateAnnualPayPlanAsync(StaffAnnualPayPlanCreateDto input)
@@ -35,8 +34,7 @@ public class StaffPayStructuresAppService(IServiceProvider services)
     /// <summary>Months times the sum of the pay structure's pay-unit amounts.</summary>
     public async Task<decimal> GetEstimatedAnnualPayAmountAsync(StaffAnnualPayPlanCreateDto input)
     {
-        var amounts = await Db.PayStructurePayUnits.Where(u => u.PayStructureId == input.PayStructureId).Select(u => u.Amount).ToListAsync();
-        return input.Months * amounts.Sum();
+        return input.Months * await SumAsync(Db.PayStructurePayUnits.Where(u => u.PayStructureId == input.PayStructureId).Select(u => u.Amount));
     }
 
     private async Task<string> SavePlanAsync(StaffPayStructure plan, StaffAnnualPayPlanCreateDto input)
