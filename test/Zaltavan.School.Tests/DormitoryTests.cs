@@ -1,9 +1,7 @@
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
-using MiniExcelLibs;
 using Xunit;
 using Zaltavan.School.Users;
 
@@ -33,8 +31,7 @@ public class DormitoryTests
         var file = await api.Get($"rooms/bunks-to-excel?BuildingId={north}");
         foreach (var route in new[] { "download-file-with-stream", "download-file-with-bytes" })
         {
-            var rows = new MemoryStream(await api.Download(file, route)).Query(useHeaderRow: true).Select(r => (string)r.Name).ToList();
-            Assert.Equal(["N101", "N102"], rows.Order());
+            Assert.Equal(["N101", "N102"], SchoolApi.Column(await api.Download(file, route), "Name").Order());
         }
         await api.Get("temp-files/download-file-with-bytes?FileToken=unknown", HttpStatusCode.Forbidden);
     }

@@ -1,7 +1,5 @@
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
-using MiniExcelLibs;
 using Xunit;
 using Zaltavan.School.Users;
 
@@ -66,7 +64,7 @@ public class FollowAndReferralTests
         Assert.Equal(settlement, (await api.Get("referral-settlement-notes/referral-settlement-lookup")).GetProperty("items")[0].GetProperty("id").GetString());
 
         var bytes = await api.Download(await api.Get($"referral-settlements/referral-settlements-to-excel?ReferralId={big}"));
-        Assert.Equal("First payment", (string)new MemoryStream(bytes).Query(useHeaderRow: true).Single().Name);
+        Assert.Equal(["First payment"], SchoolApi.Column(bytes, "Name"));
     }
 
     [Fact]

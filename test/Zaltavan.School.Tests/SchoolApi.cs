@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Http.Json;
@@ -8,6 +10,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
+using MiniExcelLibs;
 using Xunit;
 using Zaltavan.School.EntityFrameworkCore;
 
@@ -71,6 +74,10 @@ public sealed class SchoolApi : IDisposable
             ? await response.Content.ReadAsByteArrayAsync()
             : (await response.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("fileBytes").GetBytesFromBase64();
     }
+
+    /// <summary>The values of one column of an xlsx file whose first row names the columns.</summary>
+    public static string[] Column(byte[] xlsx, string name) =>
+        new MemoryStream(xlsx).Query(useHeaderRow: true).Cast<IDictionary<string, object>>().Select(r => r[name]?.ToString()).ToArray();
 
     public void Dispose()
     {

@@ -1,9 +1,7 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
-using MiniExcelLibs;
 using Xunit;
 using Zaltavan.School.Users;
 
@@ -108,15 +106,13 @@ public class StudentTests
 
         var token = (await api.Get("attachments/download-token")).GetProperty("token").GetString();
         var response = await api.Client.GetAsync($"api/school/attachments/as-excel-file?DownloadToken={token}&FilterText=report");
-        var rows = new MemoryStream(await response.Content.ReadAsByteArrayAsync()).Query(useHeaderRow: true).ToList();
-        Assert.Equal("report.pdf", (string)rows.Single().FileName);
+        Assert.Equal(["report.pdf"], SchoolApi.Column(await response.Content.ReadAsByteArrayAsync(), "FileName"));
         await api.Get("attachments/as-excel-file?DownloadToken=wrong", HttpStatusCode.Forbidden);
         await api.Get("attachments/as-excel-file", HttpStatusCode.Forbidden);
     }
 
     private static async Task<string[]> Names(SchoolApi api, string export)
     {
-        var bytes = await api.Download(await api.Get(export));
-        return new MemoryStream(bytes).Query(useHeaderRow: true).Select(r => (string)r.Name).ToArray();
+        return SchoolApi.Column(await api.Download(await api.Get(export)), "Name");
     }
 }
