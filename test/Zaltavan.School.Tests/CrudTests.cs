@@ -29,7 +29,7 @@ public class CrudTests
         var page = await api.Get($"{area}?Sorting=Name desc&MaxResultCount=1");
         Assert.Equal(2, page.GetProperty("totalCount").GetInt32());
         Assert.Equal("Beta", page.GetProperty("items").EnumerateArray().Single().GetProperty("name").GetString());
-        var filtered = await api.Get($"{area}?FilterText=lph");
+        var filtered = await api.Get($"{area}?FilterText=LPH");
         Assert.Equal(alpha, filtered.GetProperty("items").EnumerateArray().Single().GetProperty("id").GetString());
 
         await api.Put($"{area}/{alpha}", new { name = "Gamma" });

@@ -63,7 +63,7 @@ public class ReferenceDataTests
         using var api = new SchoolApi();
         var today = DateTime.Today;
         await api.Create("grades", new { name = "Last year", startDate = today.AddYears(-1), endDate = today.AddDays(-1) });
-        var current = await api.Create("grades", new { name = "This year", startDate = today.AddDays(-1), endDate = today.AddDays(1) });
+        var current = await api.Create("grades", new { name = "This year", startDate = today.AddDays(-30), endDate = today });
         var tenant = Guid.NewGuid();
         await api.Insert(new Grade { Name = "Tenant's", StartDate = today.AddDays(-1), EndDate = today.AddDays(1), TenantId = tenant });
 

@@ -66,6 +66,11 @@ public class StudentTests
         var math = await api.Create("classes", new { name = "Math" });
         var art = await api.Create("classes", new { name = "Art" });
         var placement = await api.Create("student-classes", new { studentId = student, classId = math });
+        await api.Post("student-classes", new { studentId = student, classId = math }, HttpStatusCode.Forbidden);
+        var other = await api.Create("student-classes", new { studentId = student, classId = art });
+        await api.Put($"student-classes/{other}", new { studentId = student, classId = math }, HttpStatusCode.Forbidden);
+        await api.Put($"student-classes/{placement}", new { studentId = student, classId = math });
+        await api.Delete($"student-classes/{other}");
         await api.Create("student-class-histories", new { studentId = student, classId = art, startDate = "2025-09-01", endDate = "2026-06-30" });
         await api.Create("student-class-histories", new { studentId = student, classId = math, startDate = "2026-09-01" });
 

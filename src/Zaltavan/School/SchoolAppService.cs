@@ -114,8 +114,9 @@ public abstract class SchoolAppService(IServiceProvider services) : ITransientDe
         if (!string.IsNullOrWhiteSpace(text))
         {
             var contains = typeof(string).GetMethod(nameof(string.Contains), [typeof(string)]);
-            body = properties.Aggregate(body, (current, p) =>
-                Expression.OrElse(current, Expression.Call(Expression.Property(entity, p), contains, Parameter(text, typeof(string)))));
+            var toLower = typeof(string).GetMethod(nameof(string.ToLower), Type.EmptyTypes);
+            body = properties.Aggregate(body, (current, p) => Expression.OrElse(current,
+                Expression.Call(Expression.Call(Expression.Property(entity, p), toLower), contains, Parameter(text.ToLower(), typeof(string)))));
         }
         return Expression.Lambda<Func<T, bool>>(body, entity);
     }

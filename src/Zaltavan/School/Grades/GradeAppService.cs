@@ -11,8 +11,8 @@ public class GradeAppService(IServiceProvider services)
 {
     public async Task<GradeDto> GetOnGoingGradeAsync(Guid? tenantId)
     {
-        var now = DateTime.Now;
-        var grade = await Db.Grades.FirstOrDefaultAsync(g => g.TenantId == tenantId && g.StartDate <= now && g.EndDate >= now);
+        var today = DateTime.Today;
+        var grade = await Db.Grades.FirstOrDefaultAsync(g => g.TenantId == tenantId && g.StartDate <= today && g.EndDate >= today);
         return grade?.Adapt<GradeDto>();
     }
 }
