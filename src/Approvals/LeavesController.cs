@@ -117,7 +117,7 @@ namespace Zaltavan.School.Controllers.Approvals
         /// Takes the leave id from the route and passes it to ReportBackAfterLeaveAsync; no body is
         /// read.
         /// </summary>
-        [HttpGet]
+        [HttpPost]
         [Route("report-back-after-leave/{id}")]
         public virtual Task ReportBackAfterLeaveAsync(Guid id)
         {

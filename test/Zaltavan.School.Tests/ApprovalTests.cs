@@ -48,7 +48,8 @@ public class ApprovalTests
         Assert.Equal(start.AddDays(3), change.GetProperty("leaveChange").GetProperty("originalEndTime").GetDateTime());
         Assert.Equal("Trip", change.GetProperty("leave").GetProperty("reason").GetString());
 
-        await api.Get($"leaves/report-back-after-leave/{later}");
+        await api.Get($"leaves/report-back-after-leave/{later}", HttpStatusCode.MethodNotAllowed);
+        await api.Post($"leaves/report-back-after-leave/{later}", null);
         Assert.Equal("Flu", (await api.Get($"leaves/student-active-leave/{student}")).GetProperty("reason").GetString());
         Assert.NotEqual(JsonValueKind.Null, (await api.Get($"leaves/{later}")).GetProperty("reportBackTime").ValueKind);
         Assert.Equal("kid", (await api.Get($"leaves/with-navigation-properties/{later}")).GetProperty("appUser").GetProperty("userName").GetString());
@@ -63,7 +64,7 @@ public class ApprovalTests
         var user = await api.Insert(new AppUser { UserName = "calm", Name = "Calm" });
         var student = await api.Create("students", new { name = "Calm", appUserId = user });
         var leave = await api.Create("leaves", new { reason = "Done", startTime = DateTime.Now.AddDays(-3), endTime = DateTime.Now.AddDays(-2), appUserId = user });
-        await api.Get($"leaves/report-back-after-leave/{leave}");
+        await api.Post($"leaves/report-back-after-leave/{leave}", null);
 
         await api.Get($"leaves/student-active-leave/{student}", HttpStatusCode.NoContent);
         await api.Get($"leaves/student-active-leave/{Guid.NewGuid()}", HttpStatusCode.NotFound);
