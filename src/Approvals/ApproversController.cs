@@ -24,13 +24,9 @@ namespace Zaltavan.School.Controllers.Approvals
     {
         private readonly IApproversAppService _approversAppService;
 
-        /// <summary>
-        /// The constructor parameter name differs from the field name, but it is the same injected
-        /// service.
-        /// </summary>
-        public ApproversController(IApproversAppService approverAppService)
+        public ApproversController(IApproversAppService approversAppService)
         {
-            _approversAppService = approverAppService;
+            _approversAppService = approversAppService;
         }
 
         [HttpGet]

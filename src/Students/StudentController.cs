@@ -191,7 +191,7 @@ public class StudentController : AbpController, IStudentAppService
     /// </summary>
     [HttpPost]
     [Route("create-attachments")]
-    public virtual Task<System.Collections.Generic.List<AttachmentDto>> CreateAttachmentsAsync(AttachmentCreateBulkDto input)
+    public virtual Task<List<AttachmentDto>> CreateAttachmentsAsync(AttachmentCreateBulkDto input)
     {
         return _studentAppService.CreateAttachmentsAsync(input);
     }
