@@ -4,7 +4,7 @@ using Volo.Abp.AspNetCore.Mvc;
 namespace Zaltavan.School.Controllers;
 
 /// <summary>
-/// Base for controllers that localize through SchoolResource; the controllers shown derive from
+/// Base for controllers that localize through SchoolResource; the controllers here derive from
 /// AbpController instead and do not use it.
 /// </summary>
 public abstract class SchoolController : AbpControllerBase

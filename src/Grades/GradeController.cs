@@ -43,9 +43,8 @@ namespace Zaltavan.School.Controllers.Grades
         }
 
         /// <summary>
-        /// Comes before "{id}" in the file, but attribute routing ranks literal segments above
-        /// parameters, so "on-going-grade" is never read as an id. tenantId is optional and is
-        /// bound from the query string.
+        /// Attribute routing ranks literal segments above parameters, so "on-going-grade" is never
+        /// read as an id. tenantId is optional and is bound from the query string.
         /// </summary>
         [HttpGet]
         [Route("on-going-grade")]

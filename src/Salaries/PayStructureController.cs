@@ -61,8 +61,8 @@ namespace Zaltavan.School.Controllers.Salaries
         }
 
         /// <summary>
-        /// Copy is exposed as a GET even though it presumably creates data, so a repeated request
-        /// may repeat the copy. It returns no body, so the caller gets no new id.
+        /// Copy is exposed as a GET even though it creates a pay structure, so a repeated request
+        /// repeats the copy. It returns no body, so the caller gets no new id.
         /// </summary>
         [HttpGet]
         [Route("copy/{id}")]
